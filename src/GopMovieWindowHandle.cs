@@ -108,7 +108,7 @@ public class GopMovieWindowHandle : GopUIWindowRoot
 	{
 		//移除資源
 		Material[] Materials = MovieTexture.Texture;
-		for (int i = 0; i < Materials.Length - 1; i++)
+		for (int i = 0; i < Materials.Length; i++)
 		{
 			MovieTexture.RemoveTextures(Materials[i]);
 		}
