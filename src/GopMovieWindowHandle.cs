@@ -86,7 +86,7 @@ public class GopMovieWindowHandle : GopUIWindowRoot
 		{
 				#region  Button
 			case "skip_btn":
-				InitWindow(false); //close movie
+				InitWindow(false, 1); //close movie
 				break;
 				#endregion
 		}
